@@ -30,9 +30,10 @@ namespace TouchWinConfig
                 XmlNode xmNode = null;
                 for(int i=0;i<strAry.Length;i++)
                 {
-                    // Once a segment finds nothing, the node is null again and the next segment is
-                    // searched from the document root via strAry[0].
-                    if(xmNode == null)
+                    // Only the first segment is searched from the document root. Once a segment
+                    // finds nothing, the next one throws and the catch below leaves the document
+                    // unchanged.
+                    if(i == 0)
                     {
                         xmNode = msgInfoXml.SelectSingleNode(strAry[0]);
                     }
@@ -65,7 +66,7 @@ namespace TouchWinConfig
                 XmlNode xmNode = null;
                 for (int i = 0; i < strAry.Length; i++)
                 {
-                    if(xmNode == null)
+                    if(i == 0)
                     {
                         xmNode = msgInfoXml.SelectSingleNode(strAry[0]);
                     }
