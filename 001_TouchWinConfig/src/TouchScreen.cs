@@ -167,16 +167,21 @@ namespace TouchWinConfig
             {
             }
 
-            // Cannot connect, or the connection ended before the fourth touch.
+            // Cannot connect, or the connection ended: closes the window unless it is closed.
             try
             {
-                if (!m_bClosed)
-                {
-                    BeginInvoke(new MethodInvoker(Close));
-                }
+                BeginInvoke(new MethodInvoker(ConnectionEnded));
             }
             catch
             {
+            }
+        }
+
+        private void ConnectionEnded()
+        {
+            if (!m_bClosed)
+            {
+                Close();
             }
         }
 
