@@ -94,6 +94,8 @@ namespace TouchWinConfig
             base.OnLoad(e);
             if (m_touchWinMode == (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT)
             {
+                // Made here, so that closing the window ends a connect still under way too.
+                m_client = new TcpClient();
                 Thread tuioQuery = new Thread(new ThreadStart(TuioQuery));
                 tuioQuery.IsBackground = true;
                 tuioQuery.Start();
@@ -151,7 +153,7 @@ namespace TouchWinConfig
             Dictionary<int, PointF> cursors = new Dictionary<int, PointF>();
             try
             {
-                m_client = new TcpClient(m_szHost, m_port);
+                m_client.Connect(m_szHost, m_port);
                 NetworkStream stream = m_client.GetStream();
                 byte[] header = new byte[4];
                 while (true)
