@@ -14,21 +14,19 @@ namespace TouchWinConfig.Tests
 {
     public class CalibrationTests
     {
-        const string CONFIG = "data/Config.xml";
-
         [Fact]
         public void HardwareCalibrationStoresFourTouchesAndEscapeStoresNone()
         {
             using (Workdir dir = new Workdir())
             {
-                dir.Set(CONFIG, "CONFIG/CALRENABLE", "True");
+                dir.Set(Workdir.CONFIG, "CONFIG/CALRENABLE", "True");
                 string expected = "";
                 Ui.RunFrame(frm =>
                 {
                     Ui.WhenForm<TouchScreen>(ts => Ui.Call(ts, "OnKeyDown", new KeyEventArgs(Keys.Escape)));
                     Ui.Find<Button>(frm, "Btn_Calibration").PerformClick();
-                    Assert.Equal("False", dir.Get(CONFIG, "CONFIG/CALRENABLE"));
-                    Assert.Equal("", dir.Get(CONFIG, "CONFIG/RECORDFIXED"));
+                    Assert.Equal("False", dir.Get(Workdir.CONFIG, "CONFIG/CALRENABLE"));
+                    Assert.Equal("", dir.Get(Workdir.CONFIG, "CONFIG/RECORDFIXED"));
 
                     Ui.WhenForm<TouchScreen>(ts =>
                     {
@@ -43,8 +41,8 @@ namespace TouchWinConfig.Tests
                     });
                     Ui.Find<Button>(frm, "Btn_Calibration").PerformClick();
                 });
-                Assert.Equal("True", dir.Get(CONFIG, "CONFIG/CALRENABLE"));
-                Assert.Equal(expected, dir.Get(CONFIG, "CONFIG/RECORDFIXED"));
+                Assert.Equal("True", dir.Get(Workdir.CONFIG, "CONFIG/CALRENABLE"));
+                Assert.Equal(expected, dir.Get(Workdir.CONFIG, "CONFIG/RECORDFIXED"));
             }
         }
 

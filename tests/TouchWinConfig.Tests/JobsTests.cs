@@ -153,7 +153,7 @@ namespace TouchWinConfig.Tests
                         bClosed = frm.IsDisposed;
                     });
                     Assert.True(bClosed);
-                    Assert.Equal("True", dir.Get("data/Config.xml", "CONFIG/MSSIMULATOR"));
+                    Assert.Equal("True", dir.Get(Workdir.CONFIG, "CONFIG/MSSIMULATOR"));
                 }
             }
         }

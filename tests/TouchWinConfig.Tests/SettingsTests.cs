@@ -9,24 +9,22 @@ namespace TouchWinConfig.Tests
 {
     public class SettingsTests
     {
-        const string CONFIG = "data/Config.xml";
-
         [Fact]
         public void AdvancedSettingShowsTheFileAndSavesOnlyOnDone()
         {
             using (Workdir dir = new Workdir())
             {
-                dir.Set(CONFIG, "CONFIG/MSRCLICKDELAY", "1500");
+                dir.Set(Workdir.CONFIG, "CONFIG/MSRCLICKDELAY", "1500");
                 Ui.RunFrame(frm =>
                 {
-                    string before = File.ReadAllText(CONFIG);
+                    string before = File.ReadAllText(Workdir.CONFIG);
                     Ui.WhenForm<AdvancedDlg>(dlg =>
                     {
                         Ui.Find<TextBox>(dlg, "Txb_TcpPort").Text = "3100";
                         Ui.Find<Button>(dlg, "Btn_Cancel").PerformClick();
                     });
                     Ui.Find<Button>(frm, "Btn_Advanced").PerformClick();
-                    Assert.Equal(before, File.ReadAllText(CONFIG));
+                    Assert.Equal(before, File.ReadAllText(Workdir.CONFIG));
 
                     Ui.WhenForm<AdvancedDlg>(dlg =>
                     {
@@ -39,9 +37,9 @@ namespace TouchWinConfig.Tests
                     });
                     Ui.Find<Button>(frm, "Btn_Advanced").PerformClick();
                 });
-                Assert.Equal("1200", dir.Get(CONFIG, "CONFIG/MSRCLICKDELAY"));
-                Assert.Equal("3100", dir.Get(CONFIG, "CONFIG/TUIOTCPPORT"));
-                Assert.Equal("0.03", dir.Get(CONFIG, "CONFIG/MSRDCLICKRANGE"));
+                Assert.Equal("1200", dir.Get(Workdir.CONFIG, "CONFIG/MSRCLICKDELAY"));
+                Assert.Equal("3100", dir.Get(Workdir.CONFIG, "CONFIG/TUIOTCPPORT"));
+                Assert.Equal("0.03", dir.Get(Workdir.CONFIG, "CONFIG/MSRDCLICKRANGE"));
             }
         }
 
@@ -58,8 +56,8 @@ namespace TouchWinConfig.Tests
                     Assert.True(apply.Enabled);
                     apply.PerformClick();
                     Assert.False(apply.Enabled);
-                    Assert.Equal("False", dir.Get(CONFIG, "CONFIG/WIN7MODE"));
-                    Assert.Equal("True", dir.Get(CONFIG, "CONFIG/MSSIMULATOR"));
+                    Assert.Equal("False", dir.Get(Workdir.CONFIG, "CONFIG/WIN7MODE"));
+                    Assert.Equal("True", dir.Get(Workdir.CONFIG, "CONFIG/MSSIMULATOR"));
                 });
             }
         }
@@ -69,9 +67,9 @@ namespace TouchWinConfig.Tests
         {
             using (Workdir dir = new Workdir())
             {
-                dir.Set(CONFIG, "CONFIG/CALRENABLE", "True");
-                dir.Set(CONFIG, "CONFIG/MSRCLICKDELAY", "1500");
-                dir.Set(CONFIG, "CONFIG/TUIOTCPPORT", "3100");
+                dir.Set(Workdir.CONFIG, "CONFIG/CALRENABLE", "True");
+                dir.Set(Workdir.CONFIG, "CONFIG/MSRCLICKDELAY", "1500");
+                dir.Set(Workdir.CONFIG, "CONFIG/TUIOTCPPORT", "3100");
                 string text = null;
                 Ui.RunFrame(frm =>
                 {
@@ -79,9 +77,9 @@ namespace TouchWinConfig.Tests
                     Ui.Find<Button>(frm, "Btn_Default").PerformClick();
                 });
                 Assert.Equal("Recover setting to default?", text);
-                Assert.Equal("False", dir.Get(CONFIG, "CONFIG/CALRENABLE"));
-                Assert.Equal("2000", dir.Get(CONFIG, "CONFIG/MSRCLICKDELAY"));
-                Assert.Equal("3000", dir.Get(CONFIG, "CONFIG/TUIOTCPPORT"));
+                Assert.Equal("False", dir.Get(Workdir.CONFIG, "CONFIG/CALRENABLE"));
+                Assert.Equal("2000", dir.Get(Workdir.CONFIG, "CONFIG/MSRCLICKDELAY"));
+                Assert.Equal("3000", dir.Get(Workdir.CONFIG, "CONFIG/TUIOTCPPORT"));
             }
         }
 
@@ -90,7 +88,7 @@ namespace TouchWinConfig.Tests
         {
             using (new Workdir())
             {
-                File.Delete(CONFIG);
+                File.Delete(Workdir.CONFIG);
                 Assert.Equal("Loading Config.xml failed!", Ui.FailedStart());
             }
         }
@@ -105,15 +103,15 @@ namespace TouchWinConfig.Tests
                 try
                 {
                     TWinFramework touchWin = new TWinFramework();
-                    Assert.True(touchWin.LoadConfig(CONFIG));
+                    Assert.True(touchWin.LoadConfig(Workdir.CONFIG));
                     Assert.Equal(0.03f, touchWin.m_config.msRDClickRange);
                     Point[] points = { new Point(160, 128), new Point(-3, 131) };
                     touchWin.m_config.recordFixed = points;
-                    touchWin.SaveConfig(CONFIG);
-                    Assert.Equal("0.03", dir.Get(CONFIG, "CONFIG/MSRDCLICKRANGE"));
+                    touchWin.SaveConfig(Workdir.CONFIG);
+                    Assert.Equal("0.03", dir.Get(Workdir.CONFIG, "CONFIG/MSRDCLICKRANGE"));
 
                     TWinFramework loaded = new TWinFramework();
-                    Assert.True(loaded.LoadConfig(CONFIG));
+                    Assert.True(loaded.LoadConfig(Workdir.CONFIG));
                     Assert.Equal(points, loaded.m_config.recordFixed);
                 }
                 finally

@@ -20,6 +20,7 @@ namespace TouchWinConfig.Tests
     /// </summary>
     sealed class Workdir : IDisposable
     {
+        public const string CONFIG = "data/Config.xml";
         static readonly string Origin = AppDomain.CurrentDomain.BaseDirectory;
         readonly string m_dir = Path.Combine(Path.GetTempPath(), "twc-" + Guid.NewGuid().ToString("N"));
 
