@@ -147,8 +147,12 @@ namespace TouchWinConfig
                
 
 
-                // Check device in online
+                // Check device in online; with no device it has closed the window, so stop loading
                 CheckDevice();
+                if (IsDisposed)
+                {
+                    return;
+                }
 
                 // Read configuration file
                 if(!m_touchWin.LoadConfig("data/Config.xml"))

@@ -39,6 +39,16 @@ namespace TouchWinConfig.Tests
         }
 
         [Fact]
+        public void StartWithoutDeviceClosesWithoutMessage()
+        {
+            using (Workdir dir = new Workdir())
+            {
+                dir.Set("Device.xml", "INFO/TOUCHWINMODE", "0");
+                Assert.Null(Ui.FailedStart(30));
+            }
+        }
+
+        [Fact]
         public void RunKillsTheProcessThatOutlivesItsTime()
         {
             TWinExecute.SetExe("sleep");

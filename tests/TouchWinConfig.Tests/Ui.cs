@@ -200,9 +200,9 @@ namespace TouchWinConfig.Tests
 
         /// <summary>
         /// Starts Frame as Program.Main does, expecting it to fail: returns the message it shows
-        /// before it closes.
+        /// before it closes, or null when it closes without one.
         /// </summary>
-        public static string FailedStart()
+        public static string FailedStart(int seconds = 90)
         {
             string text = null;
             Run(() =>
@@ -211,7 +211,7 @@ namespace TouchWinConfig.Tests
                 Frame frm = new Frame("1.0.0.0");
                 Application.Run(frm);
                 frm.Dispose();
-            });
+            }, seconds);
             return text;
         }
 
