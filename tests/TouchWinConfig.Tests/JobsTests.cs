@@ -106,6 +106,22 @@ namespace TouchWinConfig.Tests
         }
 
         [Fact]
+        public void UpdateStartsTheUpdater()
+        {
+            using (new Workdir())
+            {
+                string shown = null;
+                string printed = Ui.CaptureStdout(() => Ui.RunFrame(frm =>
+                {
+                    Ui.Message(text => shown = text);
+                    Ui.Call(frm, "Btn_Update_Click", null, EventArgs.Empty);
+                }), "TouchWinUpdate");
+                Assert.Contains("TouchWinUpdate: started", printed);
+                Assert.Null(shown);
+            }
+        }
+
+        [Fact]
         public void TrayIconTogglesTheWindowOnlyBetweenLoadAndExit()
         {
             using (new Workdir())

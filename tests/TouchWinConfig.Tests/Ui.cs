@@ -15,8 +15,8 @@ namespace TouchWinConfig.Tests
 {
     /// <summary>
     /// A fresh copy of the program's folder for one test: the stand-in service with its
-    /// Device.xml, the browser stand-in, data/Message.xml and data/Config.xml. It becomes the
-    /// current directory, as Program.Main makes the program's folder.
+    /// Device.xml, the browser and updater stand-ins, data/Message.xml and data/Config.xml. It
+    /// becomes the current directory, as Program.Main makes the program's folder.
     /// </summary>
     sealed class Workdir : IDisposable
     {
@@ -27,7 +27,7 @@ namespace TouchWinConfig.Tests
         public Workdir(bool withService = true)
         {
             Directory.CreateDirectory(Path.Combine(m_dir, "data"));
-            string[] files = { "data/Message.xml", "data/Config.xml", "TouchWinService.exe", "Device.xml", "iexplore.exe" };
+            string[] files = { "data/Message.xml", "data/Config.xml", "TouchWinService.exe", "Device.xml", "iexplore.exe", "TouchWinUpdate.exe" };
             foreach (string file in files.Take(withService ? files.Length : 2))
             {
                 File.Copy(Path.Combine(Origin, file), Path.Combine(m_dir, file));
