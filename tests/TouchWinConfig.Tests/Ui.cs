@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -65,10 +66,12 @@ namespace TouchWinConfig.Tests
     static class Ui
     {
         static Exception s_error;
+        static readonly List<System.Windows.Forms.Timer> s_timers = new List<System.Windows.Forms.Timer>();
 
         /// <summary>
         /// Runs body on a thread of its own, the UI thread, within the time bound, and rethrows
-        /// what it or an action of When threw.
+        /// what it or an action of When threw. Waits of When that never acted end with it, so
+        /// that they act on no later test's windows.
         /// </summary>
         public static void Run(Action body, int seconds = 90)
         {
@@ -82,6 +85,11 @@ namespace TouchWinConfig.Tests
                 catch (Exception e)
                 {
                     s_error = s_error ?? e;
+                }
+                finally
+                {
+                    s_timers.ForEach(timer => timer.Dispose());
+                    s_timers.Clear();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -103,6 +111,7 @@ namespace TouchWinConfig.Tests
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
+            s_timers.Add(timer);
             DateTime end = DateTime.Now.AddSeconds(seconds);
             timer.Tick += (sender, e) =>
             {
