@@ -28,7 +28,16 @@ namespace Common_Ctrl
                 {
                     // A missing value or a non-string value makes the cast or query fail and lands
                     // in the catch, leaving English selected.
-                    string szValue = (string)Registry32.Function.RegQueryValue(hKey, "value");
+                    string szValue;
+                    try
+                    {
+                        szValue = (string)Registry32.Function.RegQueryValue(hKey, "value");
+                    }
+                    finally
+                    {
+                        // Closed after a successful open, whether or not the query throws.
+                        PInvoke.PInvoke_Advapi32.RegCloseKey(hKey);
+                    }
                     switch(szValue)
                     {
                         case "English":   m_curLang = LANG_SEL.English; break;
@@ -37,9 +46,6 @@ namespace Common_Ctrl
                         // prior selection.
                         default:          m_curLang = LANG_SEL.English; break;
                     }
-                    // Only reached after a successful open; if the query throws, this close is
-                    // skipped.
-                    PInvoke.PInvoke_Advapi32.RegCloseKey(hKey);
                 }
                 else
                 {
