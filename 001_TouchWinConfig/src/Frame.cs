@@ -65,8 +65,8 @@ namespace TouchWinConfig
         private Thread g_infoQuery = null;
 
         /// <summary>
-        /// Serializes FrameExit, which can be entered both from the worker thread and from UI
-        /// handlers.
+        /// Held by the one FrameExit under way, which can be entered both from the worker thread
+        /// and from UI handlers.
         /// </summary>
         private object exitObject = new object();
 
@@ -457,9 +457,8 @@ namespace TouchWinConfig
             {
                 TWinExecute.SetExe("TouchWinService.exe");
 
-                // Waits up to 20000 ms. Run's return value is ignored, so only an exception makes
-                // this return false.
-                TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/InstallAndStart", true, 
+                // Waits up to 20000 ms. A run that fails to start or times out returns false.
+                bResult = TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/InstallAndStart", true, 
                     20000);
             }
             catch
@@ -908,40 +907,50 @@ namespace TouchWinConfig
                 }
 
                 // Show calibration window
-                TouchScreen frm = new TouchScreen(m_touchWin.m_config.localHost, int.Parse(m_touchWin.m_config.TUIOTcpPort), m_touchWin.m_touchWinMode);
-                Screen screen = Screen.PrimaryScreen;
-                // The calibration window covers the whole primary screen.
-                frm.SetBounds(screen.Bounds.X, screen.Bounds.Y, screen.Bounds.Width, screen.Bounds.Height);
-                frm.ShowDialog();
-
-                // Check calibration is succeed
-                if (frm.IsSucceed())
+                TouchScreen frm = null;
+                try
                 {
-                    // Enable calibration
-                    m_touchWin.m_config.calrEnable = true;
+                    frm = new TouchScreen(m_touchWin.m_config.localHost, int.Parse(m_touchWin.m_config.TUIOTcpPort), m_touchWin.m_touchWinMode);
+                    Screen screen = Screen.PrimaryScreen;
+                    // The calibration window covers the whole primary screen.
+                    frm.SetBounds(screen.Bounds.X, screen.Bounds.Y, screen.Bounds.Width, screen.Bounds.Height);
+                    frm.ShowDialog();
 
-                    // Get calibration data
-                    m_touchWin.m_config.recordFixed = frm.GetRelatedData();
+                    // Check calibration is succeed
+                    if (frm.IsSucceed())
+                    {
+                        // Enable calibration
+                        m_touchWin.m_config.calrEnable = true;
 
-                    // save setting
-                    m_touchWin.SaveRecordFixed("data/Config.xml");
+                        // Get calibration data
+                        m_touchWin.m_config.recordFixed = frm.GetRelatedData();
 
-                    TWinExecute.SetExe("TouchWinService.exe");
+                        // save setting
+                        m_touchWin.SaveRecordFixed("data/Config.xml");
 
-                    // Set calibration data
-                    TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                        10).ToString(), true, AppInfo.g_echoTime);
+                        TWinExecute.SetExe("TouchWinService.exe");
+
+                        // Set calibration data
+                        TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
+                            10).ToString(), true, AppInfo.g_echoTime);
+                    }
                 }
-
-                // Dispose the frame
-                frm.Dispose();
-
-                // Notify service restart filter
-                if (m_hSrvConfigEvent != IntPtr.Zero)
+                finally
                 {
-                    // Second signal of the pair, sent whether or not calibration succeeded.
-                    PInvoke.PInvoke_Kernel32.SetEvent(m_hSrvConfigEvent);
-                    Thread.Sleep(500);
+                    // Dispose the frame
+                    if (frm != null)
+                    {
+                        frm.Dispose();
+                    }
+
+                    // Notify service restart filter
+                    if (m_hSrvConfigEvent != IntPtr.Zero)
+                    {
+                        // Second signal of the pair, sent whether or not calibration succeeded,
+                        // and also when the window could not be made or shown.
+                        PInvoke.PInvoke_Kernel32.SetEvent(m_hSrvConfigEvent);
+                        Thread.Sleep(500);
+                    }
                 }
             }
             catch (Exception excp)
@@ -953,8 +962,7 @@ namespace TouchWinConfig
         private void BtnSrvIns_Click(object sender, EventArgs e)
         {
             bool bOk = InstallService();
-            // Since InstallService returns false only on an exception, this rollback runs only in
-            // that case.
+            // InstallService returns false when the install command fails to start or times out.
             if (!bOk)
             {
                 UninstallService();
@@ -1142,8 +1150,10 @@ namespace TouchWinConfig
             // Apply setting
             this.ApplySetting();
             // Runs after loading has finished, so changing the radio buttons here raises
-            // CheckedChanged and enables Apply.
+            // CheckedChanged and enables Apply; the defaults are already applied, so it is
+            // disabled again.
             LoadSetting();
+            Btn_Apply.Enabled = false;
         }
 
         /// <summary>
@@ -1188,6 +1198,7 @@ namespace TouchWinConfig
             Form_Active frmActive = new Form_Active(m_touchWin.m_touchWinMode, m_hSrvConfigEvent);
             frmActive.StartPosition = FormStartPosition.CenterParent;
             frmActive.ShowDialog();
+            frmActive.Dispose();
         }
 
         /// <summary>
@@ -1247,16 +1258,23 @@ namespace TouchWinConfig
             Option frm = new Option();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
         /// Shuts the window down from either thread. From the worker, timer stop, hide and close
         /// are marshalled to the UI thread with Invoke, and the message box is shown on the worker
         /// thread in between. From the UI thread, the worker is stopped and joined before closing.
+        /// A caller that finds an exit already under way returns at once, since that exit closes
+        /// the window; waiting would deadlock the UI thread's Join with the worker's Invoke.
         /// </summary>
         private void FrameExit(string message, bool show)
         {
-            lock(exitObject)
+            if (!Monitor.TryEnter(exitObject))
+            {
+                return;
+            }
+            try
             {
                 // Stop get device information
                 m_notifEnable = false;
@@ -1312,6 +1330,10 @@ namespace TouchWinConfig
                     // Close frame
                     Close();
                 }
+            }
+            finally
+            {
+                Monitor.Exit(exitObject);
             }
         }
 

@@ -8,7 +8,7 @@ namespace TouchWinConfig
     {
         /// <summary>
         /// Set only by a TextChanged handler after the initial load, so Done reports Yes only after
-        /// a user edit.
+        /// a user edit that it stored.
         /// </summary>
         bool m_bChanged = false;
         bool m_bInit = false;
@@ -43,7 +43,10 @@ namespace TouchWinConfig
             m_bInit = true;
         }
 
-        private void SaveOptions()
+        /// <summary>
+        /// Returns false when the file can't be saved or command 12 fails.
+        /// </summary>
+        private bool SaveOptions()
         {
             XMLInfo.Load("data/Message.xml");
             try
@@ -56,19 +59,21 @@ namespace TouchWinConfig
                 // written.
                 if (!TWinExecute.Run(ProcessWindowStyle.Hidden, "/DeviceCommand " + 12, true, AppInfo.g_echoTime))
                 {
-                    return;
+                    return false;
                 }
             }
             catch
             {
+                return false;
             }
+            return true;
         }
 
         private void Btn_Save_Click(object sender, EventArgs e)
         {
-            if (m_bChanged)
+            // Yes only when the edit was stored.
+            if (m_bChanged && SaveOptions())
             {
-                SaveOptions();
                 this.DialogResult = DialogResult.Yes;
             }
             else

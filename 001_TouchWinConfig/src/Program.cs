@@ -26,8 +26,14 @@ namespace TouchWinConfig
                 // version 1.0.0.0.
                 if (PInvoke_Advapi32.RegOpenKeyEx(PInvoke_Advapi32.HKEY_LOCAL_MACHINE, szKeyVer, 0, 0x20219, out ptrHKEY) == PInvoke_Advapi32.ERROR_SUCCESS)
                 {
-                    szVer = (string)Registry32.Function.RegQueryValue(ptrHKEY, "value");
-                    PInvoke_Advapi32.RegCloseKey(ptrHKEY);
+                    try
+                    {
+                        szVer = (string)Registry32.Function.RegQueryValue(ptrHKEY, "value");
+                    }
+                    finally
+                    {
+                        PInvoke_Advapi32.RegCloseKey(ptrHKEY);
+                    }
                 }
                 else
                 {

@@ -37,26 +37,28 @@ namespace TouchWinConfig
                 pInfo.WindowStyle = winStyle;
                 pInfo.Arguments = args;
 
-                Process proc = Process.Start(pInfo);
-                // With tillExit false the method returns right after start; time 0 waits without
-                // limit.
-                if (tillExit)
+                // Disposed on every path, so no process handle is kept after the call.
+                using (Process proc = Process.Start(pInfo))
                 {
-                    if (time == 0)
+                    // With tillExit false the method returns right after start; time 0 waits
+                    // without limit.
+                    if (tillExit)
                     {
-                        proc.WaitForExit();
-                    }
-                    else
-                    {
-                        // On timeout the process is killed and the method returns false.
-                        rtnVal = proc.WaitForExit(time);
-                        if(!rtnVal)
+                        if (time == 0)
                         {
-                        	proc.Kill();
+                            proc.WaitForExit();
+                        }
+                        else
+                        {
+                            // On timeout the process is killed and the method returns false.
+                            rtnVal = proc.WaitForExit(time);
+                            if(!rtnVal)
+                            {
+                            	proc.Kill();
+                            }
                         }
                     }
                 }
-                
             }
             catch
             {

@@ -43,6 +43,18 @@ namespace TouchWinConfig.Tests
                 });
                 Assert.Equal("True", dir.Get(Workdir.CONFIG, "CONFIG/CALRENABLE"));
                 Assert.Equal(expected, dir.Get(Workdir.CONFIG, "CONFIG/RECORDFIXED"));
+
+                // Without the service both the calibration and the worker's next query fail: the
+                // window still closes, with the calibration's message.
+                string text = null;
+                Ui.RunFrame(frm =>
+                {
+                    File.Delete("TouchWinService.exe");
+                    Ui.Message(t => text = t);
+                    Ui.Find<Button>(frm, "Btn_Calibration").PerformClick();
+                    Assert.True(frm.IsDisposed);
+                });
+                Assert.Equal("Initialization failed!", text);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,24 +44,31 @@ namespace TouchWinConfig.Tests
         {
             using (Workdir dir = new Workdir())
             {
-                DialogResult[] results = new DialogResult[2];
+                // No edit, an edit, then an edit that the service, gone by Done, can't store.
+                string[] edits = { null, "1280", "1366" };
+                DialogResult[] results = new DialogResult[edits.Length];
                 Ui.Run(() =>
                 {
-                    foreach (string edit in new[] { null, "1280" })
+                    for (int i = 0; i < edits.Length; i++)
                     {
+                        string edit = edits[i];
                         Ui.WhenForm<Option>(dlg =>
                         {
-                            Assert.Equal("1920", Ui.Find<TextBox>(dlg, "Txb_RvFramex").Text);
+                            Assert.Equal(edit == "1366" ? "1280" : "1920", Ui.Find<TextBox>(dlg, "Txb_RvFramex").Text);
                             if (edit != null)
                             {
                                 Ui.Find<TextBox>(dlg, "Txb_RvFramex").Text = edit;
                             }
+                            if (edit == "1366")
+                            {
+                                File.Delete("TouchWinService.exe");
+                            }
                             Ui.Find<Button>(dlg, "Btn_Save").PerformClick();
                         });
-                        results[edit == null ? 0 : 1] = new Option().ShowDialog();
+                        results[i] = new Option().ShowDialog();
                     }
                 });
-                Assert.Equal(new[] { DialogResult.No, DialogResult.Yes }, results);
+                Assert.Equal(new[] { DialogResult.No, DialogResult.Yes, DialogResult.No }, results);
                 Assert.Equal("1280", dir.Get("Device.xml", "INFO/PVINFO/RVFRAMEX"));
                 Assert.Equal("1080", dir.Get("Device.xml", "INFO/PVINFO/RVFRAMEY"));
             }
