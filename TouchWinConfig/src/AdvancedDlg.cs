@@ -82,11 +82,9 @@ namespace TouchWinConfig
                     TraceBar_RClickDelay.Value = TraceBar_RClickDelay.Maximum;
                 }
 
-                float fTmp;
                 // Range steps are hundredths, so 0.03 becomes 3 on a bar of 1..5. Out-of-range
                 // values fall back to 5.
-                fTmp = (m_config.msRDClickRange * 100);
-                iTmp = Convert.ToInt32(fTmp);
+                iTmp = Convert.ToInt32(m_config.msRDClickRange * 100);
                 if (iTmp <= TraceBar_DClickRange.Maximum && iTmp >= TraceBar_DClickRange.Minimum)
                 {
                     TraceBar_DClickRange.Value = iTmp;
@@ -312,18 +310,16 @@ namespace TouchWinConfig
 
         private void Check_ModeTUIOTCP_CheckedChanged(object sender, EventArgs e)
         {
-            // Net effect is that Txb_TcpPort.Enabled follows Check_ModeTUIOTCP.Checked.
-            bool bCheck = true;
             if (m_bLoaded == true)
             {
                 //indicate changed
                 m_bChanged = true;
             }
-            if (bCheck == Check_ModeTUIOTCP.Checked)
+            if (Check_ModeTUIOTCP.Checked)
             {
                 Txb_TcpPort.Enabled = true;
             }
-            else if (bCheck != Check_ModeTUIOTCP.Checked)
+            else
             {
                 Txb_TcpPort.Enabled = false;
             }

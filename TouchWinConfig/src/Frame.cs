@@ -103,8 +103,8 @@ namespace TouchWinConfig
                     AppInfo.g_langAry[1] = "Device undetected,Please insert device!";
                     // Commands 3, 6 and 9 must each succeed, in this order. Every failure reports
                     // the same "device undetected" text.
-                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                        3).ToString(), true, AppInfo.g_echoTime))
+                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                        3, true, AppInfo.g_echoTime))
                     {
                         throw new Exception(Language.GetLaugText(AppInfo.g_langAry));
                     }
@@ -113,8 +113,8 @@ namespace TouchWinConfig
                 {
                     AppInfo.g_langAry[0] = "未发现设备,请插入设备!";
                     AppInfo.g_langAry[1] = "Device undetected,Please insert device!";
-                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                        6).ToString(), true, AppInfo.g_echoTime))
+                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                        6, true, AppInfo.g_echoTime))
                     {
                         throw new Exception(Language.GetLaugText(AppInfo.g_langAry));
                     }
@@ -123,8 +123,8 @@ namespace TouchWinConfig
                 {
                     AppInfo.g_langAry[0] = "未发现设备,请插入设备!";
                     AppInfo.g_langAry[1] = "Device undetected,Please insert device!";
-                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                        9).ToString(), true, AppInfo.g_echoTime))
+                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                        9, true, AppInfo.g_echoTime))
                     {
                         throw new Exception(Language.GetLaugText(AppInfo.g_langAry));
                     }
@@ -250,7 +250,7 @@ namespace TouchWinConfig
                     RdioBtn_XPMode.Visible = false;
 
 
-                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " + 9).ToString(),
+                    if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " + 9,
                     true, AppInfo.g_echoTime))
                     {
                         AppInfo.g_langAry[0] = "初始化失败!";
@@ -569,8 +569,6 @@ namespace TouchWinConfig
         /// <param name="e"></param>
         private void NotifIcon_MouseClick(object sender, MouseEventArgs e)
         {
-            bool bVisible = true;
-
             // Tray clicks are ignored once FrameExit has started.
             if(!m_notifEnable) return;
 
@@ -585,7 +583,7 @@ namespace TouchWinConfig
                 Show();
                 Activate();
             }
-            else if (bIsShow == bVisible)
+            else
             {
                 Hide();
             }
@@ -612,20 +610,20 @@ namespace TouchWinConfig
 
                         TWinExecute.SetExe("TouchWinService.exe");
 
-                        if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                            6).ToString(), true, AppInfo.g_echoTime))
+                        if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                            6, true, AppInfo.g_echoTime))
                         {
                             throw new Exception(Language.GetLaugText(langAry));
                         }
 
-                        if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                            3).ToString(), true, AppInfo.g_echoTime))
+                        if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                            3, true, AppInfo.g_echoTime))
                         {
                             throw new Exception(Language.GetLaugText(langAry));
                         }
 
-                        if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                            5).ToString(), true, AppInfo.g_echoTime))
+                        if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                            5, true, AppInfo.g_echoTime))
                         {
                             throw new Exception(Language.GetLaugText(langAry));
                         }
@@ -889,8 +887,8 @@ namespace TouchWinConfig
 
                 // Set controller according to mode
                 TWinExecute.SetExe("TouchWinService.exe");
-                if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                    10).ToString(), true, AppInfo.g_echoTime))
+                if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                    10, true, AppInfo.g_echoTime))
                 {
                     AppInfo.g_langAry[0] = "初始化失败!";
                     AppInfo.g_langAry[1] = "Initialization failed!";
@@ -931,8 +929,8 @@ namespace TouchWinConfig
                         TWinExecute.SetExe("TouchWinService.exe");
 
                         // Set calibration data
-                        TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                            10).ToString(), true, AppInfo.g_echoTime);
+                        TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                            10, true, AppInfo.g_echoTime);
                     }
                 }
                 finally
@@ -1085,8 +1083,8 @@ namespace TouchWinConfig
 
 
             TWinExecute.SetExe("TouchWinService.exe");
-            if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " + 
-                8).ToString(), true, AppInfo.g_echoTime))
+            if (!TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " + 
+                8, true, AppInfo.g_echoTime))
             {
                 return;
             }
@@ -1094,8 +1092,8 @@ namespace TouchWinConfig
             // Set calibration data
             if (m_calrReset)
             {
-                TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                    10).ToString(), true, AppInfo.g_echoTime);
+                TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                    10, true, AppInfo.g_echoTime);
                 m_calrReset = false;
             }
 
@@ -1243,8 +1241,8 @@ namespace TouchWinConfig
 
             TWinExecute.SetExe("TouchWinService.exe");
             // Builds e.g. "/DeviceCommand 7 3". The result is not checked.
-            TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, ("/DeviceCommand " +
-                7 + " " + iCmd).ToString(), true, AppInfo.g_echoTime);
+            TWinExecute.Run(System.Diagnostics.ProcessWindowStyle.Hidden, "/DeviceCommand " +
+                7 + " " + iCmd, true, AppInfo.g_echoTime);
 
 
             // Sets AppInfo.g_reload and closes without a message box; show is false, so the " "

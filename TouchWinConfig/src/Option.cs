@@ -35,8 +35,8 @@ namespace TouchWinConfig
 
             XMLInfo.Load("data/Message.xml");
 
-            Txb_RvFramex.Text = XMLInfo.GetInfo("INFO:PVINFO:RVFRAMEX").ToString();
-            Txb_RvFramey.Text = XMLInfo.GetInfo("INFO:PVINFO:RVFRAMEY").ToString();
+            Txb_RvFramex.Text = XMLInfo.GetInfo("INFO:PVINFO:RVFRAMEX");
+            Txb_RvFramey.Text = XMLInfo.GetInfo("INFO:PVINFO:RVFRAMEY");
 
             // Set after filling the boxes, because those assignments raise TextChanged and would
             // otherwise mark the form changed.
