@@ -41,13 +41,13 @@ namespace TouchWinConfig
             {
                 // Modes 1 and 2 disable the TUIO group and mode 3 enables it. Any other value
                 // keeps the designer state, which is enabled.
-                case 1:
-                case 2:
+                case (int)TouchWinMode.TOUCHWIN_MODE_ACTIVE:
+                case (int)TouchWinMode.TOUCHWIN_MODE_CONFIG:
                     {
                         groupBox2.Enabled = false;
                         break;
                     }
-                case 3:
+                case (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT:
                     {
                         groupBox2.Enabled = true;
                         break;

@@ -236,8 +236,8 @@ namespace TouchWinConfig
             switch (m_touchWin.m_touchWinMode)
             {
             // Hardware mode
-            case 1:
-            case 2:            
+            case (int)TouchWinMode.TOUCHWIN_MODE_ACTIVE:
+            case (int)TouchWinMode.TOUCHWIN_MODE_CONFIG:
                 {
                     Lab_DeviceDef.Visible = true;
                     Txb_DeviceDef.Visible = true;
@@ -261,7 +261,7 @@ namespace TouchWinConfig
                 break;
 
             // Software mode
-            case 3:
+            case (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT:
                 {
                     Lab_DeviceDef.Visible = false;
                     Txb_DeviceDef.Visible = false;
@@ -660,8 +660,8 @@ namespace TouchWinConfig
             switch (m_touchWin.m_touchWinMode)
             {
                 // Hardware mode
-                case 1:
-                case 2:
+                case (int)TouchWinMode.TOUCHWIN_MODE_ACTIVE:
+                case (int)TouchWinMode.TOUCHWIN_MODE_CONFIG:
                 {
                     AppInfo.g_langAry[0] = "硬件模式";
                     AppInfo.g_langAry[1] = "Hardware mode";
@@ -670,7 +670,7 @@ namespace TouchWinConfig
                 break;
 
                 // Software mode
-                case 3:
+                case (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT:
                 {
                     ServiceControllerStatus state = ServiceControllerStatus.ContinuePending;
                     if (GetServiceState(m_szSrvName, out state))
@@ -868,7 +868,7 @@ namespace TouchWinConfig
                         return;
 
                     // Software mode
-                    case 3:
+                    case (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT:
                         {
                             if (m_hSrvConfigEvent == IntPtr.Zero)
                             {
@@ -1218,19 +1218,19 @@ namespace TouchWinConfig
             switch (m_touchWin.m_touchWinMode)
             {
                 // Hardware mode
-                case 1:
-                case 2:
+                case (int)TouchWinMode.TOUCHWIN_MODE_ACTIVE:
+                case (int)TouchWinMode.TOUCHWIN_MODE_CONFIG:
                 {
                     isYes = MessageBox.Show("Current Mode : Hardware mode! will you switch to Software Mode?", "Switch", MessageBoxButtons.YesNo);
-                    iCmd = 3;
+                    iCmd = (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT;
                 }
                 break;
 
                 // Software mode
-                case 3:
+                case (int)TouchWinMode.TOUCHWIN_MODE_PVSELECT:
                 {
                     isYes = MessageBox.Show("Current Mode : Software mode! will you switch to Hardware Mode?", "Switch", MessageBoxButtons.YesNo);
-                    iCmd = 2;
+                    iCmd = (int)TouchWinMode.TOUCHWIN_MODE_CONFIG;
                 }
                 break;
 

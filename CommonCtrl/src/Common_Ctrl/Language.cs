@@ -24,7 +24,7 @@ namespace Common_Ctrl
             {
                 // Any nonzero status is turned into an exception so the catch below applies the
                 // same English fallback as other failures.
-                if((nRet = PInvoke.PInvoke_Advapi32.RegOpenKeyEx(PInvoke.PInvoke_Advapi32.HKEY_LOCAL_MACHINE, m_langKey, 0, 0x20019 /* KEY_READ */, out hKey)) == 0)
+                if((nRet = PInvoke.PInvoke_Advapi32.RegOpenKeyEx(PInvoke.PInvoke_Advapi32.HKEY_LOCAL_MACHINE, m_langKey, 0, 0x20019 /* KEY_READ */, out hKey)) == PInvoke.PInvoke_Advapi32.ERROR_SUCCESS)
                 {
                     // A missing value or a non-string value makes the cast or query fail and lands
                     // in the catch, leaving English selected.
