@@ -252,7 +252,7 @@ namespace TouchWinConfig
             this.TraceBar_DClickRange.Size = new System.Drawing.Size(83, 45);
             this.TraceBar_DClickRange.TabIndex = 25;
             this.TraceBar_DClickRange.Value = 5;
-            this.TraceBar_DClickRange.Scroll += new System.EventHandler(this.TraceBar_RClickRange_Scroll);
+            this.TraceBar_DClickRange.Scroll += new System.EventHandler(this.TraceBar_DClickRange_Scroll);
             // 
             // Lab_RDRange
             // 

@@ -392,7 +392,7 @@ namespace TouchWinConfig
             }
         }
 
-        private void TraceBar_RClickRange_Scroll(object sender, EventArgs e)
+        private void TraceBar_DClickRange_Scroll(object sender, EventArgs e)
         {
             if (m_bLoaded == true)
             {

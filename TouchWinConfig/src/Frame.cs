@@ -62,7 +62,7 @@ namespace TouchWinConfig
         /// after Join so a later query thread would not stop at once.
         /// </summary>
         private bool m_closeSyn = false;
-        private Thread g_infoQuery = null;
+        private Thread m_infoQuery = null;
 
         /// <summary>
         /// Held by the one FrameExit under way, which can be entered both from the worker thread
@@ -169,9 +169,9 @@ namespace TouchWinConfig
                 // does not read device info until the worker has set m_infoSyn.
                 Initial();
 
-                g_infoQuery = new Thread(new ThreadStart(this.InfoQuery));
-                g_infoQuery.IsBackground = true;
-                g_infoQuery.Start();
+                m_infoQuery = new Thread(new ThreadStart(this.InfoQuery));
+                m_infoQuery.IsBackground = true;
+                m_infoQuery.Start();
 
                 // Runs in every mode, after InitialUI. Later Enabled changes on the service
                 // buttons in ProTimer_Tick do not make them visible.
@@ -1310,12 +1310,12 @@ namespace TouchWinConfig
                     this.Visible = false;
 
                     // Notify the closing
-                    if (g_infoQuery != null)
+                    if (m_infoQuery != null)
                     {
                         m_closeSyn = true;
                         // Can block for up to the worker's 4000 ms sleep before it sees
                         // m_closeSyn.
-                        g_infoQuery.Join();
+                        m_infoQuery.Join();
                         m_closeSyn = false;
                     }
 

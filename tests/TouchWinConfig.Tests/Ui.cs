@@ -197,7 +197,7 @@ namespace TouchWinConfig.Tests
                     }
                 });
                 Application.Run(frm);
-                Thread worker = (Thread)Field(frm, "g_infoQuery");
+                Thread worker = (Thread)Field(frm, "m_infoQuery");
                 if (worker != null)
                 {
                     typeof(Frame).GetField("m_closeSyn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, true);
