@@ -32,22 +32,16 @@ namespace Sci.Vincent.Controls
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            if (AllowWarn && !ipBox.IPv4Text.IsAddress(Text))
+            if (AllowWarn && !IsAddress(Text))
             {
                 MessageBox.Show(Language == Languages.CN ? "请输入有效的IP地址!" : "Please input a valid IP address!");
             }
         }
-    }
-}
 
-namespace ipBox
-{
-    static class IPv4Text
-    {
         /// <summary>
         /// True for four dot separated numbers from 0 to 255.
         /// </summary>
-        public static bool IsAddress(string text)
+        private static bool IsAddress(string text)
         {
             string[] parts = text.Split('.');
             if (parts.Length != 4)
